@@ -50,23 +50,23 @@ namespace BEArmyLists {
             thisList = aList;
             listBoxUnitType.DisplayMember = "Abbr";
             listBoxUnitType.DataSource = thisList.UnitPoints;
-            listBoxUnitType.Height = listBoxUnitType.PreferredHeight;
+            listBoxUnitType.Height = fullHeight(listBoxUnitType);
             listBoxUnitType.ClearSelected();
 
             listBoxStatus.DataSource = thisList.StatusPoints;
-            listBoxStatus.Height = listBoxStatus.PreferredHeight;
+            listBoxStatus.Height = fullHeight(listBoxStatus);
             listBoxStatus.ClearSelected();
 
             listBoxClass.DataSource = thisList.ClassPoints;
-            listBoxClass.Height = listBoxClass.PreferredHeight;
+            listBoxClass.Height = fullHeight(listBoxClass);
             listBoxClass.ClearSelected();
 
             listBoxSkirmisher.DataSource = thisList.Skirmishers;
-            listBoxSkirmisher.Height = listBoxSkirmisher.PreferredHeight;
+            listBoxSkirmisher.Height = fullHeight(listBoxSkirmisher);
             listBoxSkirmisher.ClearSelected();
 
             listBoxSize.DataSource = new List<string> { "S", "M", "L" };
-            listBoxSize.Height = listBoxSize.PreferredHeight;
+            listBoxSize.Height = fullHeight(listBoxSize);
             listBoxSize.ClearSelected();
 
             // Adds the single row that all grid writes below address as row 0; without it every
@@ -115,7 +115,7 @@ namespace BEArmyLists {
             listBoxAbilities.ClearSelected();
             listBoxAbilities.DataSource = null;
             listBoxAbilities.DataSource = abBoxList;
-            listBoxAbilities.Height = listBoxAbilities.PreferredHeight;
+            listBoxAbilities.Height = fullHeight(listBoxAbilities);
         }
 
         /// <summary>
@@ -129,8 +129,17 @@ namespace BEArmyLists {
                 if (selectedUnit.MoralePoints[i] > 0) {
                     listBoxMorale.Items.Add(i.ToString());
                 }
-                listBoxMorale.Height = listBoxMorale.PreferredHeight;
+                listBoxMorale.Height = fullHeight(listBoxMorale);
             }
+        }
+
+        /// <summary>
+        /// The height that shows every item of a box. Mono's PreferredHeight counts the font height
+        /// rather than ItemHeight and leaves out the border, which hid the items of the narrow boxes
+        /// behind a scroll bar; on Windows PreferredHeight is already the larger of the two.
+        /// </summary>
+        static int fullHeight(ListBox box) {
+            return Math.Max(box.PreferredHeight, box.ItemHeight * box.Items.Count + 4);
         }
 
         void InitializeComponent() {
