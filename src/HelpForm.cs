@@ -50,7 +50,7 @@ namespace BEArmyLists
             "Reconnaissance: 2 for each light cavalry unit (1 when it is militia) and 1 for each medium cavalry unit.",
             "Initiative: the rating of the first command in the list, from 0 for Poor to 4 for Strategist, plus 1 for a reconnaissance of 4 or more and 1 more for 9 or more; from 260 points up, 6 or more and 13 or more.",
             "Units / Battery: the units divided by the artillery units, as a whole number; '-' without artillery.",
-            "Rout: each unit's cohesion (0.5 when small or below Line status, 1.5 when large, else 1) plus, for each command, its rating from Poor = 1 less 2; the sum, a half rounded up, divided by 2."
+            "Rout: the sum of each unit's cohesion (0.5 when small or below Line status, 1.5 when large, else 1) and of each command's rating less 2 (None 0, Poor 1 up to Strategist 5), a half rounded up, divided by 2."
         };
 
         public HelpForm()

@@ -1,0 +1,46 @@
+using System;
+using System.Linq;
+using System.Xml.Linq;
+using Xunit;
+
+namespace BEArmyLists.Tests
+{
+    /// <summary>
+    /// File > Save current list writes ListAsXML and File > Load an army list hands the file to
+    /// BuildFromXML, whose errors its catch shows.
+    /// </summary>
+    public class ListFileTests
+    {
+        [Fact]
+        public void SavedListLoadsBackWithItsRowsAbilitiesAndTotals()
+        {
+            BEArmyList list = StartTests.Start();
+            BEUnit unit = new BEUnit(list.BEPointsCalc) { Text = "1st Line" };
+            unit.SetFromType(list.UnitPoints.Single(x => x.Type.Equals(BEUnitConsts.LINE)));
+            unit.Abilities.Add(list.AbilitiesList.Single(x => x.Ability.Equals(BEAbilityConsts.ELAN)));
+            list.AddUnitToTheList(list.BEForm.ListTable, unit, -1);
+            list.CreateASpacingLine();
+            list.BEForm.ArmyTitleRTB.Text = "Army of the North";
+            XDocument saved = list.ListAsXML();
+
+            BEArmyList loaded = StartTests.Start();
+            loaded.BuildFromXML(saved);
+
+            Assert.Equal("Army of the North", loaded.BEForm.ArmyTitleRTB.Text);
+            Assert.Equal("Reserve", StartTests.Row<BECommandElement>(loaded, 0).Text);
+            BEUnit back = StartTests.Row<BEUnit>(loaded, 1);
+            Assert.Equal("1st Line", back.Text);
+            Assert.Equal("Elan", back.Abilities.Single().Name);
+            Assert.Equal(14, back.Points);
+            Assert.IsType<BESpace>(StartTests.Row<BEListElement>(loaded, 2));
+            Assert.Equal("14", loaded.BEForm.Pointslbl.Text);
+        }
+
+        [Fact]
+        public void AUnitListIsRefusedAsAnArmyList()
+        {
+            BEArmyList list = StartTests.Start();
+            Assert.ThrowsAny<Exception>(() => list.BuildFromXML(list.UnitListXML()));
+        }
+    }
+}
