@@ -20,7 +20,6 @@ namespace BEArmyLists
         internal CSVtoXML(string fileName)
         {
             string[] rows = File.ReadAllLines(fileName);
-            if (rows.Length == 0) throw new FormatException("The file is empty.");
             string[] col = Columns(rows[0], out int used);
             XElement list = new XElement("BEArmyList",
                 new XElement("Title", col[0]),
@@ -86,10 +85,9 @@ namespace BEArmyLists
             };
             if (!string.IsNullOrEmpty(col[(int)ColNum.SK]))
                 unit.Skirmish = (Skirmisher)Enum.Parse(typeof(Skirmisher), col[(int)ColNum.SK]);
-            foreach (string key in col[(int)ColNum.Abilities].Split(';'))
+            foreach (string key in col[(int)ColNum.Abilities].Split(';').Select(x => x.Trim()).Where(x => x.Length > 0))
             {
-                if (key.Trim().Length > 0)
-                    unit.Abilities.Add(new BEAbility(key.Trim(), 0, (int)Troop.None, key.Trim()));
+                unit.Abilities.Add(new BEAbility(key, 0, (int)Troop.None, key));
             }
             return unit;
         }
