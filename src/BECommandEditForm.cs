@@ -27,7 +27,8 @@ namespace BEArmyLists
         internal BECommandEditForm( BECommandElement aCmd, BEArmyList aList)
         {
             InitializeComponent();
-            ThisItem = aCmd;
+            // The dialog edits a copy, so Cancel leaves the caller's command as it was.
+            ThisItem = BECommandElement.duplicateCMD(aCmd);
             ThisList = aList;
 
             listBoxRating.DisplayMember = "Abbr";
@@ -277,8 +278,7 @@ namespace BEArmyLists
 
         private void ListBoxRating_MouseClick(object sender, MouseEventArgs e)
         {
-            // Clicking the list sets the rating, abbreviation and points on ThisItem at once, so
-            // Cancel does not undo these changes.
+            // Clicking the list sets the rating, abbreviation and points on ThisItem at once.
             selectedCmd = (BECommanders)listBoxRating.SelectedValue;
             ThisItem.Rating = selectedCmd.CommanderLevel;
             ThisItem.Abbrev = selectedCmd.Abbr;

@@ -46,7 +46,8 @@ namespace BEArmyLists {
         /// </summary>
         internal BEUnitEditForm(BEUnit aUnit, BEArmyList aList) {
             InitializeComponent();
-            thisItem = aUnit;
+            // The dialog edits a copy, so Cancel leaves the caller's unit as it was.
+            thisItem = BEUnit.duplicateUnit(aUnit);
             thisList = aList;
             listBoxUnitType.DisplayMember = "Abbr";
             listBoxUnitType.DataSource = thisList.UnitPoints;
