@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Xml.Linq;
 
 namespace BEArmyLists
@@ -31,7 +32,7 @@ namespace BEArmyLists
             Rating = (Command)Enum.Parse(typeof(Command), el.Element("Rating").Value);
             Abbrev = el.Element("Abbrev").Value;
             Points = Convert.ToInt32(el.Element("Points").Value.ToString());
-            Cohesion = Convert.ToDouble(el.Element("Cohesion").Value.ToString());
+            Cohesion = Convert.ToDouble(el.Element("Cohesion").Value.ToString(), CultureInfo.InvariantCulture);
             DivisionPoints = 0;
         }
 

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using System.Text;
 using System.Xml.Linq;
@@ -54,7 +55,7 @@ namespace BEArmyLists
             ManClass = (Manoeuvre)Enum.Parse(typeof(Manoeuvre), el.Element("ManClass").Value);
             Usage = (Troop)Enum.Parse(typeof(Troop), el.Element("Usage").Value);
             Points = Convert.ToInt32(el.Element("Points").Value.ToString());
-            Cohesion = Convert.ToDouble(el.Element("Cohesion").Value.ToString());
+            Cohesion = Convert.ToDouble(el.Element("Cohesion").Value.ToString(), CultureInfo.InvariantCulture);
             Abilities = new List<BEAbility>();
             pointsCalculator = ptsCalculator;
         }

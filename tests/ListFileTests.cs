@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Linq;
 using System.Xml.Linq;
 using Xunit;
@@ -20,11 +21,23 @@ namespace BEArmyLists.Tests
             unit.Abilities.Add(list.AbilitiesList.Single(x => x.Ability.Equals(BEAbilityConsts.ELAN)));
             list.AddUnitToTheList(list.BEForm.ListTable, unit, -1);
             list.CreateASpacingLine();
+            // A unit read from a CSV file has no type and keeps its own points and cohesion.
+            list.AddUnitToTheList(list.BEForm.ListTable, new BEUnit(list.BEPointsCalc) { Points = 30, Cohesion = 1.5 }, -1);
             list.BEForm.ArmyTitleRTB.Text = "Army of the North";
             XDocument saved = list.ListAsXML();
 
             BEArmyList loaded = StartTests.Start();
-            loaded.BuildFromXML(saved);
+            // The file is read back where a comma is the decimal separator.
+            CultureInfo culture = CultureInfo.CurrentCulture;
+            CultureInfo.CurrentCulture = new CultureInfo("de-DE");
+            try
+            {
+                loaded.BuildFromXML(saved);
+            }
+            finally
+            {
+                CultureInfo.CurrentCulture = culture;
+            }
 
             Assert.Equal("Army of the North", loaded.BEForm.ArmyTitleRTB.Text);
             Assert.Equal("Reserve", StartTests.Row<BECommandElement>(loaded, 0).Text);
@@ -33,7 +46,8 @@ namespace BEArmyLists.Tests
             Assert.Equal("Elan", back.Abilities.Single().Name);
             Assert.Equal(14, back.Points);
             Assert.IsType<BESpace>(StartTests.Row<BEListElement>(loaded, 2));
-            Assert.Equal("14", loaded.BEForm.Pointslbl.Text);
+            Assert.Equal(1.5, StartTests.Row<BEUnit>(loaded, 3).Cohesion);
+            Assert.Equal("44", loaded.BEForm.Pointslbl.Text);
         }
 
         [Fact]
