@@ -17,6 +17,7 @@ namespace BEArmyLists
         private BECommandEditForm CmdEditForm;
         private HelpForm hlpForm;
         private Image ImageToPrint;
+        private int printedHeight;   // The top of the next page's slice of ImageToPrint
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator3;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator2;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator1;
@@ -501,9 +502,10 @@ namespace BEArmyLists
         }
 
         /// <summary>
-        /// Each call prints one slice of at most 937 pixels of height. ImageToPrint is replaced by
-        /// the remainder, so the handler consumes the image across pages. For example, a 2000-pixel
-        /// image gives slices of 937, 937 and 126.
+        /// Each call prints the next slice of at most 937 pixels of height, starting at
+        /// printedHeight. After the last slice printedHeight goes back to 0, so printing again from
+        /// the preview starts from the top of ImageToPrint. For example, a 2000-pixel image gives
+        /// slices of 937, 937 and 126.
         /// </summary>
         private void pdocForm_PrintPage(object sender, PrintPageEventArgs e)
         {
@@ -515,12 +517,15 @@ namespace BEArmyLists
 
             // getMinimum keeps the crop inside the image, since Clone with a rectangle outside the
             // bitmap bounds throws.
-            img = cropImage(ImageToPrint, new Rectangle(0, 0, 1258, getMinimum(ImageToPrint.Height, nonPrintableArea)));
+            img = cropImage(ImageToPrint, new Rectangle(0, printedHeight, 1258, getMinimum(ImageToPrint.Height - printedHeight, nonPrintableArea)));
 
-            if (ImageToPrint.Height <= nonPrintableArea)
+            if (ImageToPrint.Height - printedHeight <= nonPrintableArea)
+            {
                 endProcess = true;
+                printedHeight = 0;
+            }
             else
-                ImageToPrint = cropImage(ImageToPrint, new Rectangle(0, nonPrintableArea, 1258, getMinimum(ImageToPrint.Height - nonPrintableArea, nonPrintableArea)));
+                printedHeight += nonPrintableArea;
 
             // The image is scaled down by a factor of 1.3 to fit the page. For example, a 1258×937
             // slice prints as 968×721.
@@ -530,6 +535,7 @@ namespace BEArmyLists
             Rectangle resizeTo = new Rectangle(e.MarginBounds.X, e.MarginBounds.Y / 2, w, h);
             e.Graphics.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.High;
             e.Graphics.DrawImage(img, resizeTo);
+            img.Dispose();
             if (!endProcess)
             {
                 e.HasMorePages = true;
@@ -542,8 +548,8 @@ namespace BEArmyLists
 
         private Image cropImage(Image img, Rectangle cropArea)
         {
-            Bitmap bmpImage = new Bitmap(img);
-            return bmpImage.Clone(cropArea, bmpImage.PixelFormat);
+            using (Bitmap bmpImage = new Bitmap(img))
+                return bmpImage.Clone(cropArea, bmpImage.PixelFormat);
         }
 
         private static int getMinimum(int num, int limit)
