@@ -370,7 +370,11 @@ namespace BEArmyLists
             UnitEditForm = new BEUnitEditForm(aUnit, this);
             UnitEditForm.ShowDialog();
             // check if you should continue
-            if (UnitEditForm.DialogResult != DialogResult.OK) return;
+            if (UnitEditForm.DialogResult != DialogResult.OK)
+            {
+                UnitEditForm.Dispose();
+                return;
+            }
             // get the updated unit back from the form
             aUnit = UnitEditForm.thisItem;
             // add the unit to the list
@@ -538,7 +542,11 @@ namespace BEArmyLists
             CmdEditForm = new BECommandEditForm(aCMD, this);
             CmdEditForm.ShowDialog();
             // check if you should continue
-            if (CmdEditForm.DialogResult != DialogResult.OK) return;
+            if (CmdEditForm.DialogResult != DialogResult.OK)
+            {
+                CmdEditForm.Dispose();
+                return;
+            }
             // get the updated unit back from the form
             aCMD = CmdEditForm.ThisItem;
             // add the unit to the list
@@ -816,9 +824,11 @@ namespace BEArmyLists
                     DataGridView editGridView = MakeNewCmdView("cmdItem" + (i-1).ToString());
                     FillCmdView(editGridView, aCmd);
                     // The command grid is rebuilt and swapped in place, not edited, so the new
-                    // division total reaches column 3 through FillCmdView.
-                    BEForm.ListTable.Controls.Remove(BEForm.ListTable.GetControlFromPosition(0, i-1));
+                    // division total reaches column 3 through FillCmdView. The old grid is disposed.
+                    Control oldView = BEForm.ListTable.GetControlFromPosition(0, i-1);
+                    BEForm.ListTable.Controls.Remove(oldView);
                     BEForm.ListTable.Controls.Add(editGridView, 0, i-1);
+                    oldView.Dispose();
                 }
                 else { 
                     BEListElement aLE = ((BEForm.ListTable.GetControlFromPosition(0, i-1) as DataGridView).Tag as BEListElement);
@@ -1023,7 +1033,9 @@ namespace BEArmyLists
         // Clear the army list completely
         internal void ClearList()
         {
+            List<Control> views = BEForm.ListTable.Controls.Cast<Control>().ToList();
             BEForm.ListTable.Controls.Clear();
+            views.ForEach(x => x.Dispose());
             BEForm.ListTable.RowStyles.Clear();
             // Clearing leaves one auto-sized empty row, which serves as the spare append row.
             BEForm.ListTable.RowCount = 1;

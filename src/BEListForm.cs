@@ -105,7 +105,7 @@ namespace BEArmyLists
             int newRow = 0;
 
             //  This loop locate the row to which the dragged row is to be moved to
-            while (oldRow <= ListTable.RowCount)
+            while (oldRow < ListTable.RowCount - 1)
             {
                 if (newP.Y < newRow)
                     break;
@@ -149,8 +149,9 @@ namespace BEArmyLists
             ListTable.Controls.Add(thisView, 0, newRow);
 
             // Division points depend on row order, so they must be recalculated after every
-            // reorder.
-            owner.CalculateDivisionPoints();
+            // reorder. That rebuilds and disposes each command grid, the dragged one too, so it
+            // waits until the drag is over.
+            BeginInvoke(new Action(owner.CalculateDivisionPoints));
         }
 
         private void ListTable_DragEnter(Object sender, DragEventArgs e)
@@ -207,13 +208,15 @@ namespace BEArmyLists
             {
                 try
                 {
-                    img.Save(saveFileDialog1.FileName);
+                    img.Save(saveFileDialog1.FileName, System.Drawing.Imaging.ImageFormat.Bmp);
                 }
                 catch (Exception ex)
                 {
                     MessageBox.Show(ex.Message + "\n\nTry saving to another file name");
                 }
             }
+            saveFileDialog1.Dispose();
+            img.Dispose();
         }
 
         /// <summary>
@@ -296,7 +299,10 @@ namespace BEArmyLists
                             UnitEditForm.ShowDialog(this);
                             //          Test for OK vs Cancel
                             if (!UnitEditForm.DialogResult.Equals(DialogResult.OK))
+                            {
+                                UnitEditForm.Dispose();
                                 return;
+                            }
                             //          Get a new lineUnit, dispose of the UnitEditForm
                             else
                             {
@@ -316,7 +322,10 @@ namespace BEArmyLists
                             CmdEditForm.ShowDialog(this);
                             //          Test for OK vs Cancel
                             if (!CmdEditForm.DialogResult.Equals(DialogResult.OK))
+                            {
+                                CmdEditForm.Dispose();
                                 return;
+                            }
                             //          Get a new cmdLine, dispose of the CmdEditForm
                             else
                             {

@@ -232,7 +232,9 @@ namespace BEArmyLists
         /// </summary>
         internal void clearList()
         {
+            List<Control> views = AvailTable.Controls.Cast<Control>().ToList();
             AvailTable.Controls.Clear();
+            views.ForEach(x => x.Dispose());
             AvailTable.RowStyles.Clear();
             AvailTable.RowCount = 1;
             AvailTable.RowStyles.Insert(0, new RowStyle(SizeType.AutoSize));
