@@ -1,6 +1,7 @@
 using System;
 using System.Globalization;
 using System.Linq;
+using System.Windows.Forms;
 using System.Xml.Linq;
 using Xunit;
 
@@ -20,7 +21,10 @@ namespace BEArmyLists.Tests
             unit.SetFromType(list.UnitPoints.Single(x => x.Type.Equals(BEUnitConsts.LINE)));
             unit.Abilities.Add(list.AbilitiesList.Single(x => x.Ability.Equals(BEAbilityConsts.ELAN)));
             list.AddUnitToTheList(list.BEForm.ListTable, unit, -1);
+            Control reserveView = list.BEForm.ListTable.GetControlFromPosition(0, 0);
             list.CreateASpacingLine();
+            // Each update rebuilds the command grids and disposes the ones they replace.
+            Assert.True(reserveView.IsDisposed);
             // A unit read from a CSV file has no type and keeps its own points and cohesion.
             list.AddUnitToTheList(list.BEForm.ListTable, new BEUnit(list.BEPointsCalc) { Points = 30, Cohesion = 1.5 }, -1);
             list.BEForm.ArmyTitleRTB.Text = "Army of the North";
