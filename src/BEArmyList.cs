@@ -334,12 +334,12 @@ namespace BEArmyLists
                 BEUnit aUnit = dgv.Tag as BEUnit;
                 // Units of type "None" keep their stored points and cohesion rather than being
                 // recalculated.
-                if (!aUnit.Type.Equals("None"))
+                if (!aUnit.Type.Equals(BEUnitConsts.NONE))
                 {
                     (dgv.Tag as BEUnit).Points = aUnit.pointsCalculator.UnitPointsCalculate(aUnit);
-                    dgv[8, 0].Value = (dgv.Tag as BEUnit).Points;
+                    dgv[(int)ColNum.Points, 0].Value = (dgv.Tag as BEUnit).Points;
                     (dgv.Tag as BEUnit).Cohesion = aUnit.pointsCalculator.UnitCohesionCalculate(aUnit);
-                    dgv[9, 0].Value = (dgv.Tag as BEUnit).Cohesion;
+                    dgv[(int)ColNum.Cohesion, 0].Value = (dgv.Tag as BEUnit).Cohesion;
                 }
             }
             if (dgv.Tag is BECommandElement)
@@ -352,7 +352,7 @@ namespace BEArmyLists
                 {
                     var command = Commanders.Single(x => x.CommanderLevel.Equals(aCMD.Rating));
                     (dgv.Tag as BECommandElement).Points = command.CmdPoints;
-                    dgv[3, 0].Value = aCMD.Points;
+                    dgv[(int)CmdColNum.Points, 0].Value = aCMD.Points;
                 }
             }
 
@@ -509,25 +509,25 @@ namespace BEArmyLists
         /// </summary>
         internal void FillUnitView(DataGridView dgv, BEUnit aBEUnit)
         {
-            dgv[0, 0].Value = aBEUnit.Text;
-            dgv[1, 0].Value = aBEUnit.Abbr;
+            dgv[(int)ColNum.Text, 0].Value = aBEUnit.Text;
+            dgv[(int)ColNum.Abbr, 0].Value = aBEUnit.Abbr;
             // Status and size are shown by the first letter of their enum names only.
-            dgv[2, 0].Value = aBEUnit.Rating.ToString().Substring(0, 1);
-            dgv[3, 0].Value = aBEUnit.Morale;
-            dgv[4, 0].Value = aBEUnit.ManClass;
+            dgv[(int)ColNum.Status, 0].Value = aBEUnit.Rating.ToString().Substring(0, 1);
+            dgv[(int)ColNum.Morale, 0].Value = aBEUnit.Morale;
+            dgv[(int)ColNum.Class, 0].Value = aBEUnit.ManClass;
             // The skirmish value is shown only for infantry; other troop types get a blank cell.
             if (aBEUnit.Usage.Equals(Troop.Infantry))
             {
-                dgv[5, 0].Value = aBEUnit.Skirmish;
+                dgv[(int)ColNum.SK, 0].Value = aBEUnit.Skirmish;
             }
             else
             {
-                dgv[5, 0].Value = "";
+                dgv[(int)ColNum.SK, 0].Value = "";
             }
-            dgv[6, 0].Value = aBEUnit.abilitiesText();
-            dgv[7, 0].Value = aBEUnit.UnitsSize.ToString().Substring(0, 1);
-            dgv[8, 0].Value = aBEUnit.Points;
-            dgv[9, 0].Value = aBEUnit.Cohesion;
+            dgv[(int)ColNum.Abilities, 0].Value = aBEUnit.abilitiesText();
+            dgv[(int)ColNum.Size, 0].Value = aBEUnit.UnitsSize.ToString().Substring(0, 1);
+            dgv[(int)ColNum.Points, 0].Value = aBEUnit.Points;
+            dgv[(int)ColNum.Cohesion, 0].Value = aBEUnit.Cohesion;
             // give it the object it goes with
             dgv.Tag = aBEUnit;
         }
@@ -642,12 +642,12 @@ namespace BEArmyLists
         /// </summary>
         internal void FillCmdView(DataGridView dgv, BECommandElement aBECmd)
         {
-            dgv[0, 0].Value = aBECmd.Text;
-            dgv[1, 0].Value = aBECmd.GeneralName;
-            dgv[2, 0].Value = aBECmd.Abbrev;
+            dgv[(int)CmdColNum.Text, 0].Value = aBECmd.Text;
+            dgv[(int)CmdColNum.GenName, 0].Value = aBECmd.GeneralName;
+            dgv[(int)CmdColNum.GenRating, 0].Value = aBECmd.Abbrev;
             // Column 3 shows the division total, not the command's own points.
-            dgv[3, 0].Value = aBECmd.DivisionPoints;
-            dgv[4, 0].Value = "";
+            dgv[(int)CmdColNum.Points, 0].Value = aBECmd.DivisionPoints;
+            dgv[(int)CmdColNum.Spacer, 0].Value = "";
             
             // give it the object it goes with
             dgv.Tag = aBECmd;
@@ -860,7 +860,7 @@ namespace BEArmyLists
                     if((anItem as BEUnit).Usage == Troop.Artillery) artilleryUnits++;
                     totalUnits++;
                     cohesionPoints += (anItem as BEUnit).Cohesion;
-                    if ((anItem as BEUnit).Type.Equals("LightCavalry"))
+                    if ((anItem as BEUnit).Type.Equals(BEUnitConsts.LIGHT_CAVALRY))
                     {
                         // Light cavalry gives 2 recon, or 1 when it is militia; medium cavalry
                         // gives 1; other types give none.
@@ -870,7 +870,7 @@ namespace BEArmyLists
                             totalRecon--;
                         }
                     }
-                    if ((anItem as BEUnit).Type.Equals("MediumCavalry"))
+                    if ((anItem as BEUnit).Type.Equals(BEUnitConsts.MEDIUM_CAVALRY))
                     {
                         totalRecon += 1;
                     }

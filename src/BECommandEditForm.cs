@@ -71,10 +71,10 @@ namespace BEArmyLists
 
         private void ShowInGrid()
         {
-            cmdGridView[0, 0].Value = ThisItem.Text;
-            cmdGridView[1, 0].Value = ThisItem.GeneralName;
-            cmdGridView[2, 0].Value = ThisItem.ToString();
-            cmdGridView[3, 0].Value = selectedCmd.CmdPoints;
+            cmdGridView[(int)CmdColNum.Text, 0].Value = ThisItem.Text;
+            cmdGridView[(int)CmdColNum.GenName, 0].Value = ThisItem.GeneralName;
+            cmdGridView[(int)CmdColNum.GenRating, 0].Value = ThisItem.ToString();
+            cmdGridView[(int)CmdColNum.Points, 0].Value = selectedCmd.CmdPoints;
         }
 
         private void HighlistInListBoxes()
@@ -303,13 +303,13 @@ namespace BEArmyLists
         {
             // Each key release copies the text into ThisItem directly, not only on Accept.
             ThisItem.Text = txtBoxDesc.Text;
-            cmdGridView[0, 0].Value = ThisItem.Text;
+            cmdGridView[(int)CmdColNum.Text, 0].Value = ThisItem.Text;
         }
 
         private void TxtBoxGenName_KeyUp(object sender, KeyEventArgs e)
         {
             ThisItem.GeneralName = txtBoxGenName.Text;
-            cmdGridView[1, 0].Value = ThisItem.GeneralName;
+            cmdGridView[(int)CmdColNum.GenName, 0].Value = ThisItem.GeneralName;
         }
     }
 }

@@ -27,7 +27,7 @@ namespace BEArmyLists
         internal BEUnit(BEPointsCalculator ptsCalculator)
         {
             Text = "";
-            Type = "None";
+            Type = BEUnitConsts.NONE;
             Abbr = "";
             Abilities = new List<BEAbility>();
             UnitsSize = UnitSize.Medium;

@@ -73,7 +73,7 @@ namespace BEArmyLists {
             // Adds the single row that all grid writes below address as row 0; without it every
             // cell index would throw.
             editGridView.Rows.Add(1);
-            if (thisItem.Type.Equals("None")) {
+            if (thisItem.Type.Equals(BEUnitConsts.NONE)) {
                 changeListBoxStates(false);
             } else {
                 // Single throws if no entry, or more than one, matches the unit's type, so the
@@ -484,7 +484,7 @@ namespace BEArmyLists {
             getItemPoints();
             getCohesionValue();
             // The grid shows only the first letter of the status name.
-            editGridView[2, 0].Value = thisItem.Rating.ToString().Substring(0, 1);
+            editGridView[(int)ColNum.Status, 0].Value = thisItem.Rating.ToString().Substring(0, 1);
         }
 
         void listBoxMorale_MouseClick(object sender, MouseEventArgs e) {
@@ -493,7 +493,7 @@ namespace BEArmyLists {
             thisItem.Morale = Convert.ToInt32(listBoxMorale.SelectedItem.ToString());
             getItemPoints();
             getCohesionValue();
-            editGridView[3, 0].Value = listBoxMorale.SelectedItem.ToString();
+            editGridView[(int)ColNum.Morale, 0].Value = listBoxMorale.SelectedItem.ToString();
         }
 
         void listBoxClass_MouseClick(object sender, MouseEventArgs e) {
@@ -501,7 +501,7 @@ namespace BEArmyLists {
             thisItem.ManClass = con.Manoeuvre;
             getItemPoints();
             getCohesionValue();
-            editGridView[4, 0].Value = con.Manoeuvre.ToString();
+            editGridView[(int)ColNum.Class, 0].Value = con.Manoeuvre.ToString();
         }
 
         void listBoxSkirmisher_MouseClick(object sender, MouseEventArgs e) {
@@ -509,7 +509,7 @@ namespace BEArmyLists {
             thisItem.Skirmish = con.Skirmisher;
             getItemPoints();
             getCohesionValue();
-            editGridView[5, 0].Value = con.Skirmisher.ToString();
+            editGridView[(int)ColNum.SK, 0].Value = con.Skirmisher.ToString();
         }
 
         void listBoxSize_MouseClick(object sender, MouseEventArgs e) {
@@ -518,7 +518,7 @@ namespace BEArmyLists {
             thisItem.UnitsSize = setUnitSize(listBoxSize.SelectedItem.ToString(), thisItem.Usage);
             getItemPoints();
             getCohesionValue();
-            editGridView[7, 0].Value = thisItem.UnitsSize.ToString().Substring(0, 1);
+            editGridView[(int)ColNum.Size, 0].Value = thisItem.UnitsSize.ToString().Substring(0, 1);
         }
 
         /// <summary>
@@ -561,26 +561,26 @@ namespace BEArmyLists {
             } else {
                 thisItem.Abilities.Add(thisABility);
             }
-            editGridView[6, 0].Value = thisItem.abilitiesText();
+            editGridView[(int)ColNum.Abilities, 0].Value = thisItem.abilitiesText();
             getItemPoints();
         }
 
         void showInGrid() {
-            editGridView[0, 0].Value = thisItem.Text;
-            editGridView[1, 0].Value = thisItem.Abbr;
-            editGridView[2, 0].Value = thisItem.Rating.ToString().Substring(0, 1);
-            editGridView[3, 0].Value = thisItem.Morale;
-            editGridView[4, 0].Value = thisItem.ManClass;
+            editGridView[(int)ColNum.Text, 0].Value = thisItem.Text;
+            editGridView[(int)ColNum.Abbr, 0].Value = thisItem.Abbr;
+            editGridView[(int)ColNum.Status, 0].Value = thisItem.Rating.ToString().Substring(0, 1);
+            editGridView[(int)ColNum.Morale, 0].Value = thisItem.Morale;
+            editGridView[(int)ColNum.Class, 0].Value = thisItem.ManClass;
             // Non-infantry units show an empty SK cell, matching the disabled skirmisher box.
             if (thisItem.Usage.Equals(Troop.Infantry)) {
-                editGridView[5, 0].Value = thisItem.Skirmish;
+                editGridView[(int)ColNum.SK, 0].Value = thisItem.Skirmish;
             } else {
-                editGridView[5, 0].Value = "";
+                editGridView[(int)ColNum.SK, 0].Value = "";
             }
-            editGridView[6, 0].Value = thisItem.abilitiesText();
-            editGridView[7, 0].Value = thisItem.UnitsSize.ToString().Substring(0, 1);
-            editGridView[8, 0].Value = thisItem.Points;
-            editGridView[9, 0].Value = thisItem.Cohesion;
+            editGridView[(int)ColNum.Abilities, 0].Value = thisItem.abilitiesText();
+            editGridView[(int)ColNum.Size, 0].Value = thisItem.UnitsSize.ToString().Substring(0, 1);
+            editGridView[(int)ColNum.Points, 0].Value = thisItem.Points;
+            editGridView[(int)ColNum.Cohesion, 0].Value = thisItem.Cohesion;
         }
 
         /// <summary>
@@ -611,7 +611,7 @@ namespace BEArmyLists {
             } else {
                 // No matching skirmish entry blanks the SK cell rather than showing a value the
                 // box can't represent.
-                editGridView[5, 0].Value = "";
+                editGridView[(int)ColNum.SK, 0].Value = "";
             }
             // Size items are single letters, so the size name is cut to its first letter before
             // searching.
@@ -629,27 +629,27 @@ namespace BEArmyLists {
 
         void txtBoxDesc_KeyUp(object sender, KeyEventArgs e) {
             thisItem.Text = txtBoxDesc.Text;
-            editGridView[0, 0].Value = thisItem.Text;
+            editGridView[(int)ColNum.Text, 0].Value = thisItem.Text;
         }
 
         int getItemPoints() {
             // A unit of type "None" has no costs yet, so it returns 0 and leaves the grid and the
             // unit untouched.
-            if (thisItem.Type.Equals("None")) {
+            if (thisItem.Type.Equals(BEUnitConsts.NONE)) {
                 return 0;
             } else {
                 thisItem.Points = thisItem.pointsCalculator.UnitPointsCalculate(thisItem);
-                editGridView[8, 0].Value = thisItem.Points;
+                editGridView[(int)ColNum.Points, 0].Value = thisItem.Points;
                 return thisItem.Points;
             }
         }
 
         double getCohesionValue() {
-            if (thisItem.Type.Equals("None")) {
+            if (thisItem.Type.Equals(BEUnitConsts.NONE)) {
                 return 0;
             } else {
                 thisItem.Cohesion = thisItem.pointsCalculator.UnitCohesionCalculate(thisItem);
-                editGridView[9, 0].Value = thisItem.Cohesion;
+                editGridView[(int)ColNum.Cohesion, 0].Value = thisItem.Cohesion;
                 return thisItem.Cohesion;
             }
         }
