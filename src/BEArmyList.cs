@@ -114,8 +114,8 @@ namespace BEArmyLists
                 {
                     string messageBoxText = "Unable to load data from the configuration file.\n"
                         + ex.Message + "\n(Program use is not affected)";
-                    string monsterMeb = "Configuration file not accessed";
-                    MessageBox.Show(messageBoxText, monsterMeb);
+                    string messageBoxCaption = "Configuration file not accessed";
+                    MessageBox.Show(messageBoxText, messageBoxCaption);
                 }
             }
             else
@@ -150,8 +150,8 @@ namespace BEArmyLists
             {
                 string messageBoxText = "Unable to write a configuration file.\n"
                     + ex.Message + "\n(Program use is not affected)";
-                string monsterMeb = "Configuration file not created";
-                MessageBox.Show(messageBoxText, monsterMeb);
+                string messageBoxCaption = "Configuration file not created";
+                MessageBox.Show(messageBoxText, messageBoxCaption);
             }
         }
 
@@ -577,10 +577,10 @@ namespace BEArmyLists
         internal DataGridView MakeNewCmdView(string aName)
         {
             // Define the basic elements of the columns of the DataGridView
-            DataGridViewTextBoxColumn uomText = new DataGridViewTextBoxColumn();
+            DataGridViewTextBoxColumn colCmdText = new DataGridViewTextBoxColumn();
             DataGridViewTextBoxColumn cmdName = new DataGridViewTextBoxColumn();
-            DataGridViewTextBoxColumn colDesc = new DataGridViewTextBoxColumn();
-            DataGridViewTextBoxColumn colAbilities = new DataGridViewTextBoxColumn();
+            DataGridViewTextBoxColumn colCmdRating = new DataGridViewTextBoxColumn();
+            DataGridViewTextBoxColumn colSpacer = new DataGridViewTextBoxColumn();
             DataGridViewTextBoxColumn colPoints = new DataGridViewTextBoxColumn();
             DataGridView cmdEdit = new DataGridView();
 
@@ -593,19 +593,19 @@ namespace BEArmyLists
 
             // Set the column details
             cmdEdit.Columns.AddRange(
-                uomText, cmdName, colDesc, colAbilities, colPoints
+                colCmdText, cmdName, colCmdRating, colSpacer, colPoints
             );
             SetPostColumnDGVProperties(ref cmdEdit, aName);
             // need to override the default border style
             cmdEdit.BorderStyle = BorderStyle.FixedSingle;
 
-            uomText.FillWeight = 40F;
-            uomText.HeaderText = "Description";
-            uomText.MinimumWidth = 379;
-            uomText.Name = "colCmdText";
-            uomText.ReadOnly = true;
-            uomText.Resizable = DataGridViewTriState.False;
-            uomText.Width = 380;
+            colCmdText.FillWeight = 40F;
+            colCmdText.HeaderText = "Description";
+            colCmdText.MinimumWidth = 379;
+            colCmdText.Name = "colCmdText";
+            colCmdText.ReadOnly = true;
+            colCmdText.Resizable = DataGridViewTriState.False;
+            colCmdText.Width = 380;
             cmdName.FillWeight = 18F;
             cmdName.HeaderText = "General's Name";
             cmdName.MinimumWidth = 269;
@@ -613,13 +613,13 @@ namespace BEArmyLists
             cmdName.ReadOnly = true;
             cmdName.Resizable = DataGridViewTriState.False;
             cmdName.Width = 269;
-            colDesc.AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
-            colDesc.FillWeight = 80F;
-            colDesc.HeaderText = "Rating";
-            colDesc.MinimumWidth = 300;
-            colDesc.Name = "colCmdRating";
-            colDesc.ReadOnly = true;
-            colDesc.Resizable = DataGridViewTriState.False;
+            colCmdRating.AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
+            colCmdRating.FillWeight = 80F;
+            colCmdRating.HeaderText = "Rating";
+            colCmdRating.MinimumWidth = 300;
+            colCmdRating.Name = "colCmdRating";
+            colCmdRating.ReadOnly = true;
+            colCmdRating.Resizable = DataGridViewTriState.False;
             colPoints.FillWeight = 12F;
             colPoints.HeaderText = "Pts";
             colPoints.MinimumWidth = 50;
@@ -627,11 +627,11 @@ namespace BEArmyLists
             colPoints.ReadOnly = true;
             colPoints.Resizable = DataGridViewTriState.False;
             colPoints.Width = 50;
-            colAbilities.HeaderText = "";
-            colAbilities.MinimumWidth = 49;
-            colAbilities.Name = "colSpacer";
-            colAbilities.ReadOnly = true;
-            colAbilities.Width = 49;
+            colSpacer.HeaderText = "";
+            colSpacer.MinimumWidth = 49;
+            colSpacer.Name = "colSpacer";
+            colSpacer.ReadOnly = true;
+            colSpacer.Width = 49;
             return cmdEdit;
         }
 

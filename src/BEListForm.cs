@@ -522,19 +522,19 @@ namespace BEArmyLists
 
             Image img;
             //  Latest monitor can get up to 939, but 937 for safety.
-            int nonPrintableArea = 937;
+            int sliceHeight = 937;
 
             // getMinimum keeps the crop inside the image, since Clone with a rectangle outside the
             // bitmap bounds throws.
-            img = cropImage(ImageToPrint, new Rectangle(0, printedHeight, 1258, getMinimum(ImageToPrint.Height - printedHeight, nonPrintableArea)));
+            img = cropImage(ImageToPrint, new Rectangle(0, printedHeight, 1258, getMinimum(ImageToPrint.Height - printedHeight, sliceHeight)));
 
-            if (ImageToPrint.Height - printedHeight <= nonPrintableArea)
+            if (ImageToPrint.Height - printedHeight <= sliceHeight)
             {
                 endProcess = true;
                 printedHeight = 0;
             }
             else
-                printedHeight += nonPrintableArea;
+                printedHeight += sliceHeight;
 
             // The image is scaled down by a factor of 1.3 to fit the page. For example, a 1258×937
             // slice prints as 968×721.
