@@ -163,8 +163,8 @@ namespace BEArmyLists
         {
             XDocument xdoc = new XDocument(
                 new XElement("BEArmyList",
-                    new XElement("Title", BEForm.ArmyTitleRTB.Text.ToString()),
-                    new XElement("Player", BEForm.PlayerNameRTB.Text.ToString()),
+                    new XElement("Title", BEForm.ArmyTitleRTB.Text),
+                    new XElement("Player", BEForm.PlayerNameRTB.Text),
                     TheArmyListtoXML()
                 )
             );
@@ -245,7 +245,7 @@ namespace BEArmyLists
             BEForm.clearList();
             foreach (XElement leItem in xdoc.Descendants("BEListElement"))
             {
-                string leType = leItem.Attribute("type").Value.ToString();
+                string leType = leItem.Attribute("type").Value;
                 switch (leType)
                 {
                     case "BEUnit":
@@ -281,7 +281,7 @@ namespace BEArmyLists
             UnitsForm.clearList();
             foreach (XElement leItem in xdoc.Descendants("BEListElement"))
             {
-                string leType = leItem.Attribute("type").Value.ToString();
+                string leType = leItem.Attribute("type").Value;
                 switch (leType)
                 {
                     case "BEUnit":
@@ -336,10 +336,10 @@ namespace BEArmyLists
                 // recalculated.
                 if (!aUnit.Type.Equals(BEUnitConsts.NONE))
                 {
-                    (dgv.Tag as BEUnit).Points = aUnit.pointsCalculator.UnitPointsCalculate(aUnit);
-                    dgv[(int)ColNum.Points, 0].Value = (dgv.Tag as BEUnit).Points;
-                    (dgv.Tag as BEUnit).Cohesion = aUnit.pointsCalculator.UnitCohesionCalculate(aUnit);
-                    dgv[(int)ColNum.Cohesion, 0].Value = (dgv.Tag as BEUnit).Cohesion;
+                    aUnit.Points = aUnit.pointsCalculator.UnitPointsCalculate(aUnit);
+                    dgv[(int)ColNum.Points, 0].Value = aUnit.Points;
+                    aUnit.Cohesion = aUnit.pointsCalculator.UnitCohesionCalculate(aUnit);
+                    dgv[(int)ColNum.Cohesion, 0].Value = aUnit.Cohesion;
                 }
             }
             if (dgv.Tag is BECommandElement)
@@ -351,7 +351,7 @@ namespace BEArmyLists
                 if (aCMD.Points > 0)
                 {
                     var command = Commanders.Single(x => x.CommanderLevel.Equals(aCMD.Rating));
-                    (dgv.Tag as BECommandElement).Points = command.CmdPoints;
+                    aCMD.Points = command.CmdPoints;
                     dgv[(int)CmdColNum.Points, 0].Value = aCMD.Points;
                 }
             }
@@ -814,7 +814,7 @@ namespace BEArmyLists
                 // is cast and dereferenced.
                 if (((BEForm.ListTable.GetControlFromPosition(0, i-1) as DataGridView).Tag as BEListElement).GetType().Name.Equals("BECommandElement"))
                 {
-                    BECommandElement aCmd = (((BEForm.ListTable.GetControlFromPosition(0, i-1) as DataGridView).Tag as BEListElement) as BECommandElement);
+                    BECommandElement aCmd = BEForm.ListTable.GetControlFromPosition(0, i-1).Tag as BECommandElement;
                     CMDDivisionPoints += aCmd.Points;
                     aCmd.DivisionPoints = CMDDivisionPoints;
                     // A command takes the points of every row below it up to the next command,
@@ -940,7 +940,7 @@ namespace BEArmyLists
                 try
                 {
                     ListAsXML().Save(sfd1.FileName);
-                    BEForm.Text = "Bataille Empire Army List Creator - " + Path.GetFileName(sfd1.FileName);
+                    BEForm.Text = BE_HEADER_TEXT + " - " + Path.GetFileName(sfd1.FileName);
                     lastFileName = Path.GetFileName(sfd1.FileName);
                     lastFolder = Path.GetDirectoryName(sfd1.FileName);
                     listChange = false;
@@ -979,7 +979,7 @@ namespace BEArmyLists
 
                         BuildFromXML(loadedData);
 
-                        BEForm.Text = "Bataille Empire Army List Creator - " + ofd1.SafeFileName;
+                        BEForm.Text = BE_HEADER_TEXT + " - " + ofd1.SafeFileName;
 
                         lastFileName = Path.GetFileName(ofd1.FileName);
                         lastFolder = Path.GetDirectoryName(ofd1.FileName);
@@ -1016,7 +1016,7 @@ namespace BEArmyLists
 
                     BuildFromXML(loadedData);
 
-                    BEForm.Text = "Bataille Empire Army List Creator - " + OFDcsv.SafeFileName;
+                    BEForm.Text = BE_HEADER_TEXT + " - " + OFDcsv.SafeFileName;
 
                     // A CSV import does not change the remembered file name or folder.
                     listChange = false;

@@ -31,8 +31,8 @@ namespace BEArmyLists
             GeneralName = el.Element("GeneralName").Value;
             Rating = (Command)Enum.Parse(typeof(Command), el.Element("Rating").Value);
             Abbrev = el.Element("Abbrev").Value;
-            Points = Convert.ToInt32(el.Element("Points").Value.ToString());
-            Cohesion = Convert.ToDouble(el.Element("Cohesion").Value.ToString(), CultureInfo.InvariantCulture);
+            Points = Convert.ToInt32(el.Element("Points").Value);
+            Cohesion = Convert.ToDouble(el.Element("Cohesion").Value, CultureInfo.InvariantCulture);
             DivisionPoints = 0;
         }
 

@@ -115,7 +115,7 @@ namespace BEArmyLists
             // Location of the Dragged row is accessed
             TableLayoutPanelCellPosition tag = (TableLayoutPanelCellPosition)ListTable.Tag;
             // Located the dragged row pane position
-            int curRow = tag.Row + 0;
+            int curRow = tag.Row;
             //  Add the vertical scroll factor.
             newRow = oldRow + (ListTable.VerticalScroll.Value + 13) / 26;
             // A drop beyond the second-to-last row puts the view back at its original row, so the
@@ -196,7 +196,7 @@ namespace BEArmyLists
 
             SaveFileDialog saveFileDialog1 = new SaveFileDialog();
             saveFileDialog1.InitialDirectory = Path.GetDirectoryName(Application.ExecutablePath);
-            saveFileDialog1.Title = (@"Save View Files");
+            saveFileDialog1.Title = @"Save View Files";
             saveFileDialog1.CheckFileExists = false;
             saveFileDialog1.CheckPathExists = true;
             saveFileDialog1.DefaultExt = "bmp";
@@ -399,8 +399,6 @@ namespace BEArmyLists
                 if (menuOwner != null)
                 {
                     Control thisControl = menuOwner.SourceControl;
-                    int thisRow = ListTable.GetRow(thisControl);
-                    Control editItem1 = ListTable.GetControlFromPosition(0, thisRow);
 
                     switch (thisControl.Name.Substring(0, 3))
                     {

@@ -51,11 +51,11 @@ namespace BEArmyLists
             UnitsSize = (UnitSize)Enum.Parse(typeof(UnitSize), el.Element("UnitsSize").Value);
             Skirmish = (Skirmisher)Enum.Parse(typeof(Skirmisher), el.Element("Skirmish").Value);
             Rating = (Status)Enum.Parse(typeof(Status), el.Element("Rating").Value);
-            Morale = Convert.ToInt32(el.Element("Morale").Value.ToString());
+            Morale = Convert.ToInt32(el.Element("Morale").Value);
             ManClass = (Manoeuvre)Enum.Parse(typeof(Manoeuvre), el.Element("ManClass").Value);
             Usage = (Troop)Enum.Parse(typeof(Troop), el.Element("Usage").Value);
-            Points = Convert.ToInt32(el.Element("Points").Value.ToString());
-            Cohesion = Convert.ToDouble(el.Element("Cohesion").Value.ToString(), CultureInfo.InvariantCulture);
+            Points = Convert.ToInt32(el.Element("Points").Value);
+            Cohesion = Convert.ToDouble(el.Element("Cohesion").Value, CultureInfo.InvariantCulture);
             Abilities = new List<BEAbility>();
             pointsCalculator = ptsCalculator;
         }
@@ -96,7 +96,7 @@ namespace BEArmyLists
                 new XElement("Usage", Usage),
                 new XElement("Points", Points),
                 new XElement("Cohesion", Cohesion),
-                (abilitiesToXML())
+                abilitiesToXML()
                 );
         }
 

@@ -621,7 +621,7 @@ namespace BEArmyLists {
             }
             if (thisItem.Abilities.Count() > 0) {
                 // Only the first ability is highlighted, even when the unit has several.
-                listBoxAbilities.SetSelected(listBoxAbilities.FindStringExact(thisItem.Abilities[0].Name.ToString()),true);
+                listBoxAbilities.SetSelected(listBoxAbilities.FindStringExact(thisItem.Abilities[0].Name),true);
             } else {
                 listBoxAbilities.ClearSelected();
             }

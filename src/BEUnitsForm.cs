@@ -108,9 +108,6 @@ namespace BEArmyLists
                 if (cms != null)
                 {
                     Control fromCms = cms.SourceControl;
-                    int row = AvailTable.GetRow(fromCms);
-                    Control dgv = AvailTable.GetControlFromPosition(0, row);
-
                     // Substring throws if the Name is shorter than three characters.
                     string ufNameCode = fromCms.Name.Substring(0, 3);
 
@@ -205,7 +202,7 @@ namespace BEArmyLists
                     }
                     // The config file is written only after a good load, so a failed load keeps
                     // the earlier folder and file name.
-                    Text = "Units Available - " + openFileDialog1.SafeFileName;
+                    Text = BE_UNITS_HEADER + " - " + openFileDialog1.SafeFileName;
                     owner.lastUnitsFileName = Path.GetFileName(openFileDialog1.FileName);
                     owner.lastUnitsFolder = Path.GetDirectoryName(openFileDialog1.FileName);
                     owner.unitsChange = false;
@@ -214,8 +211,8 @@ namespace BEArmyLists
                 }
                 catch (Exception Ex)
                 {
-                    string msg = (Ex.Message + "\n\nAre you trying to load an army file not a units list file?");
-                    string det = ("ERROR loading file");
+                    string msg = Ex.Message + "\n\nAre you trying to load an army file not a units list file?";
+                    string det = "ERROR loading file";
                     MessageBox.Show(msg, det);
                 }
             }
