@@ -190,8 +190,8 @@ namespace BEArmyLists
                 {
                     using (System.Xml.XmlReader read = System.Xml.XmlReader.Create(openFileDialog1.FileName))
                     {
-                        XDocument loadLRU = XDocument.Load(read);
-                        owner.BuildUnitListFromXML(loadLRU);
+                        XDocument loadedData = XDocument.Load(read);
+                        owner.BuildUnitListFromXML(loadedData);
                         // Grids built from the file have no context menu until this loop sets one.
                         // The last row is the filler and is skipped; this relies on every other
                         // row holding a grid.
